@@ -40,7 +40,7 @@ namespace UnityEngine {
 			components.Add(component);
 			return component;
 		}
-		public T GetComponent<T>() => GetComponents<T>().FirstOrDefault();
+		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
 		public static void Frame(float deltaTime) {
