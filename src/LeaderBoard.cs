@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
 using GooglePlayGames;
-using System;
 
 public class LeaderBoard : MonoBehaviour
 {
@@ -11,7 +10,6 @@ public class LeaderBoard : MonoBehaviour
     /// Static, so the Start sign-in runs once per app session even if the scene reloads.
     /// </summary>
     public static bool runOnce = true;
-    static Action<bool> fx;
 
     void Start()
     {
