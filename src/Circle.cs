@@ -4,7 +4,7 @@ public class Circle : MonoBehaviour {
     int destroyValue;
 	int check;
 	public int TempScore;
-	int randomValue;
+	int spinRate;
 	int randomValue1;
 	float timer;
     // Start is called before the first frame update
@@ -13,7 +13,7 @@ public class Circle : MonoBehaviour {
 		timer = 0;
 		TempScore = 0;
 		// Spin rate in degrees per second, 50 to 89, since integer Random.Range excludes the max.
-		randomValue = Random.Range(50, 90);
+		spinRate = Random.Range(50, 90);
 		destroyValue = 0;
 		check = 0;
 		// When the score is still zero, the circle waits half a second before spinning.
@@ -25,7 +25,7 @@ public class Circle : MonoBehaviour {
     {
 		if(check == 1) {
 			// After DestroyObject, adds 10 every frame, so a negative rate slows, then reverses.
-			randomValue = randomValue + 10;
+			spinRate = spinRate + 10;
 		}
 		if(timer > 0) {
 			timer -= Time.deltaTime;
@@ -34,7 +34,7 @@ public class Circle : MonoBehaviour {
 			timer = 0;
 		}
 		if(timer <= 0) {
-			transform.Rotate (new Vector3 (0, 0, 1) * randomValue * Time.deltaTime);
+			transform.Rotate (new Vector3 (0, 0, 1) * spinRate * Time.deltaTime);
 		}
 		
         if(destroyValue == 1) {
@@ -48,10 +48,10 @@ public class Circle : MonoBehaviour {
     }
 	public void Change() {
 		TempScore = 1;
-		randomValue += Random.Range (0, 15);
+		spinRate += Random.Range (0, 15);
 		randomValue1 = Random.Range(0, 10);
 		// randomValue1 is 0 to 9; values 6 to 9 flip direction, about 40%.
-		if(randomValue1 > 5) randomValue = -randomValue;
+		if(randomValue1 > 5) spinRate = -spinRate;
 	}
 	public void DestroyObject() {
 		destroyValue = 1;
