@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Circle : MonoBehaviour {
     int destroyValue;
-	int check;
+	int speedingUp;
 	public int TempScore;
 	int spinRate;
 	int randomValue1;
@@ -15,7 +15,7 @@ public class Circle : MonoBehaviour {
 		// Spin rate in degrees per second, 50 to 89, since integer Random.Range excludes the max.
 		spinRate = Random.Range(50, 90);
 		destroyValue = 0;
-		check = 0;
+		speedingUp = 0;
 		// When the score is still zero, the circle waits half a second before spinning.
 		if(PlayerBird.currentScore == 0) timer = 0.5f;
     }
@@ -23,7 +23,7 @@ public class Circle : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-		if(check == 1) {
+		if(speedingUp == 1) {
 			// After DestroyObject, adds 10 every frame, so a negative rate slows, then reverses.
 			spinRate = spinRate + 10;
 		}
@@ -55,7 +55,7 @@ public class Circle : MonoBehaviour {
 	}
 	public void DestroyObject() {
 		destroyValue = 1;
-		check = 1;
+		speedingUp = 1;
 		PlayerBird.TempCount = transform.position;
 		PlayerBird.TempCount.y = PlayerBird.TempCount.y + 25f;
 		// The 3 second delay leaves time for the fade.
